@@ -78,25 +78,26 @@ namespace CustomWebControlLib
           protected override void Render(HtmlTextWriter output)
           {
                int counter =0;
+               string src=path;
                // With no parameters, the address is written exactly as Path holds it, with no
                // trailing "?".
                if (parameters.Count>0)
                {
-                    path+="?";
+                    src+="?";
                     foreach (Parameter p in parameters)
                     {
                          // Only the last pair goes without a trailing "&". For example, a=1 and
                          // b=2 give "?a=1&b=2".
                          if (counter==parameters.Count-1)
-                              path+=HttpUtility.UrlEncode(p.Name)+"="+HttpUtility.UrlEncode(p.Value);
+                              src+=HttpUtility.UrlEncode(p.Name)+"="+HttpUtility.UrlEncode(p.Value);
                          else
-                              path+=HttpUtility.UrlEncode(p.Name)+"="+HttpUtility.UrlEncode(p.Value)+"&";
+                              src+=HttpUtility.UrlEncode(p.Name)+"="+HttpUtility.UrlEncode(p.Value)+"&";
                          counter++;
                     }
                }
                // Every attribute is HTML-attribute-encoded, so quotes in any value cannot end the
                // attribute early.
-               output.Write("<iframe id=\""+HttpUtility.HtmlAttributeEncode(ID)+"\" name=\""+HttpUtility.HtmlAttributeEncode(name)+"\" src=\""+HttpUtility.HtmlAttributeEncode(path)+"\" width=\""+HttpUtility.HtmlAttributeEncode(Width.ToString())+"\" height=\""+HttpUtility.HtmlAttributeEncode(Height.ToString())+"\" frameborder=\""+HttpUtility.HtmlAttributeEncode(BorderWidth.ToString())+"\" class=\""+HttpUtility.HtmlAttributeEncode(CssClass)+"\"></iframe>");
+               output.Write("<iframe id=\""+HttpUtility.HtmlAttributeEncode(ID)+"\" name=\""+HttpUtility.HtmlAttributeEncode(name)+"\" src=\""+HttpUtility.HtmlAttributeEncode(src)+"\" width=\""+HttpUtility.HtmlAttributeEncode(Width.ToString())+"\" height=\""+HttpUtility.HtmlAttributeEncode(Height.ToString())+"\" frameborder=\""+HttpUtility.HtmlAttributeEncode(BorderWidth.ToString())+"\" class=\""+HttpUtility.HtmlAttributeEncode(CssClass)+"\"></iframe>");
           }
 
 	}
